@@ -1,0 +1,56 @@
+using Dry.Application.Contracts.Dtos;
+using System;
+
+namespace Rendanix.DataCenter.Application.Contracts.Dtos.PatientPlanOutDate
+{
+    /// <summary>
+    /// Planned discharge import row. It has no create or edit dates, and no validation attributes.
+    /// </summary>
+    public class PatientPlanOutDateImportDto 
+    {
+        /// <summary>
+        /// 医嘱Id
+        /// </summary>
+        public string PlanOutId { get; set; }
+
+        /// <summary>
+        /// 机构编码
+        /// </summary>
+        public string OrgCode { get; set; }
+
+        /// <summary>
+        /// 住院号
+        /// </summary>
+        public string PatientCode { get; set; }
+
+        /// <summary>
+        /// 病人昵称
+        /// </summary>
+        public string PatientName { get; set; }
+
+        /// <summary>
+        /// 床位代码
+        /// </summary>
+        public string BedCode { get; set; }
+
+        /// <summary>
+        /// 床位号
+        /// </summary>
+        public string BedNo { get; set; }
+
+        /// <summary>
+        /// 预出院时间
+        /// </summary>
+        public DateTime PlanOutDate { get; set; }
+
+        /// <summary>
+        /// 排序
+        /// </summary>
+        public int Sort { get; set; }
+
+        /// <summary>
+        /// 是否删除
+        /// </summary>
+        public bool IsDel { get; set; }
+    }
+}

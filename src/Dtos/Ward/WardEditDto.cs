@@ -1,0 +1,29 @@
+using Dry.Application.Contracts.Dtos;
+using System.ComponentModel.DataAnnotations;
+
+namespace Rendanix.DataCenter.Application.Contracts.Dtos.Ward
+{
+    /// <summary>
+    /// Ward edit request. There is no OrgCode here, so the request cannot change the ward's
+    /// organisation.
+    /// </summary>
+    public class WardEditDto : IEditDto
+    {
+        /// <summary>
+        /// 病区名称
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// 排序
+        /// </summary>
+        public int Order { get; set; }
+
+        /// <summary>
+        /// 床编号集合
+        /// </summary>
+        [MinLength(1, ErrorMessage = "至少选择一个床位")]
+        public string[] BedCodes { get; set; }
+
+    }
+}
