@@ -6,14 +6,8 @@ namespace Rendanix.DataCenter.Application.Contracts.Dtos
     /// Bed occupancy record linking a bed, its room and area to the current patient. IsFirst and
     /// IsSecond mark which patient slot the record fills.
     /// </summary>
-    public class BedInfoDto
+    public partial class BedInfoDto
     {
-        /// <summary> 归属机构 </summary>
-        public string OrgCode { get; set; }
-
-        /// <summary>  病床code </summary>
-        public string BedCode { get; set; }
-
         /// <summary> 病床名称 </summary>
         public string BedName { get; set; }
 

@@ -7,7 +7,7 @@ namespace Rendanix.DataCenter.Application.Contracts.Dtos;
 /// Bed record returned by queries. BedCode is the bed's key and is never null, while the other
 /// descriptive fields may be missing.
 /// </summary>
-public class BedInfoDto : IResultDto
+public partial class BedInfoDto : IResultDto
 {
     public string BedCode { get; set; }
     public string? OrgCode { get; set; }

@@ -1,0 +1,181 @@
+using System.Linq.Expressions;
+using System.Reflection;
+
+namespace Rendanix.DataCenter.Application.Services;
+
+/// <summary>
+/// The conventions that the services share: the query DTOs' filters, the default order and the
+/// import upsert.
+/// </summary>
+public static class QueryableExtensions
+{
+    /// <summary>
+    /// Applies each filter of the query DTO whose name, less its suffix, names a property of the
+    /// entity. Null, a null array, a plain false and a value type's default apply nothing.
+    /// </summary>
+    public static IQueryable<T> Filter<T>(this IQueryable<T> source, object? query)
+    {
+        if (query == null)
+        {
+            return source;
+        }
+        var entity = Expression.Parameter(typeof(T), "e");
+        if (typeof(T).GetProperty("IsDel") != null && query.GetType().GetProperty("IsDel") == null && query.GetType().GetProperty("IsDelete") == null)
+        {
+            source = source.Where(Expression.Lambda<Func<T, bool>>(Expression.Not(Expression.Property(entity, "IsDel")), entity));
+        }
+        foreach (var property in query.GetType().GetProperties())
+        {
+            var value = property.GetValue(query);
+            var type = property.PropertyType;
+            if (value == null || (type.IsValueType && Nullable.GetUnderlyingType(type) == null && value.Equals(Activator.CreateInstance(type))))
+            {
+                continue;
+            }
+            var condition = Condition(entity, property.Name == "IsDelete" ? "IsDel" : property.Name, value, query);
+            if (condition != null)
+            {
+                source = source.Where(Expression.Lambda<Func<T, bool>>(condition, entity));
+            }
+        }
+        return source;
+    }
+
+    static Expression? Condition(ParameterExpression entity, string name, object value, object query)
+    {
+        if (Member(entity, name, value) is { } equal)
+        {
+            return value is Array ? In(equal, (Array)value) : Expression.Equal(equal, Value(value, equal.Type));
+        }
+        if (value is Array array)
+        {
+            if (name.EndsWith("NotEquals") && Member(entity, name[..^9], value) is { } notIn)
+            {
+                return Expression.Not(In(notIn, array));
+            }
+            var one = new[] { name[..^1], name.EndsWith("es") ? name[..^2] : "", name.EndsWith("ies") ? name[..^3] + "y" : "" }
+                .Select(n => Member(entity, n, value)).FirstOrDefault(m => m != null);
+            return one == null ? null : In(one, array);
+        }
+        if (name.EndsWith("GreaterEqualToday") || name.EndsWith("LessTomorrow"))
+        {
+            var today = name.EndsWith("GreaterEqualToday");
+            var field = Member(entity, name[..^(today ? 17 : 12)], DateTime.Now);
+            if (field == null || !(bool)value)
+            {
+                return null;
+            }
+            var bound = DateTime.Today.AddDays(today ? 0 : 1)
+                .AddHours(Offset(query, name + "AddHour")).AddMinutes(Offset(query, name + "AddMinute"));
+            return today ? Expression.GreaterThanOrEqual(field, Value(bound, field.Type)) : Expression.LessThan(field, Value(bound, field.Type));
+        }
+        foreach (var (suffix, compare) in Comparisons)
+        {
+            if (name.EndsWith(suffix) && Member(entity, name[..^suffix.Length], value) is { } field)
+            {
+                return compare(field, Value(value, field.Type));
+            }
+        }
+        return null;
+    }
+
+    static readonly (string, Func<Expression, Expression, Expression>)[] Comparisons =
+    [
+        ("GreaterEqual", Expression.GreaterThanOrEqual),
+        ("Less", Expression.LessThan),
+        ("NotEqual", Expression.NotEqual),
+        ("Like", (field, value) => Expression.Call(field, nameof(string.Contains), null, value)),
+    ];
+
+    static int Offset(object query, string name) => query.GetType().GetProperty(name)?.GetValue(query) as int? ?? 0;
+
+    /// <summary>The entity's property of that name, where it can take the value's type.</summary>
+    static MemberExpression? Member(Expression entity, string name, object value)
+    {
+        var property = name.Length > 0 ? entity.Type.GetProperty(name) : null;
+        var type = value is Array array ? array.GetType().GetElementType()! : value.GetType();
+        var field = property == null ? null : Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+        return field == (Nullable.GetUnderlyingType(type) ?? type) ? Expression.Property(entity, property!) : null;
+    }
+
+    static Expression In(MemberExpression field, Array values)
+    {
+        var list = Array.CreateInstance(field.Type, values.Length);
+        for (var i = 0; i < values.Length; i++)
+        {
+            list.SetValue(values.GetValue(i), i);
+        }
+        return Expression.Call(typeof(Enumerable), nameof(Enumerable.Contains), [field.Type], Value(list, list.GetType()), field);
+    }
+
+    /// <summary>A value the query takes as a parameter.</summary>
+    public static Expression Value(object? value, Type type) =>
+        Expression.Property(Expression.Constant(Activator.CreateInstance(typeof(Holder<>).MakeGenericType(type), value)), "Value");
+
+    class Holder<TValue>(TValue value)
+    {
+        public TValue Value { get; } = value;
+    }
+
+    /// <summary>Orders by Sort or Order where the entity has one, then by its key.</summary>
+    public static IOrderedQueryable<T> OrderByDefault<T>(this IQueryable<T> source, DbContext db)
+    {
+        var names = db.Model.FindEntityType(typeof(T))!.FindPrimaryKey()!.Properties.Select(p => p.Name)
+            .Prepend(typeof(T).GetProperty("Sort") != null ? "Sort" : typeof(T).GetProperty("Order") != null ? "Order" : null)
+            .OfType<string>();
+        var ordered = (IOrderedQueryable<T>)source;
+        var first = true;
+        foreach (var name in names)
+        {
+            var entity = Expression.Parameter(typeof(T), "e");
+            var key = Expression.Lambda(Expression.Property(entity, name), entity);
+            ordered = (IOrderedQueryable<T>)ordered.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), first ? "OrderBy" : "ThenBy",
+                [typeof(T), key.ReturnType], ordered.Expression, Expression.Quote(key)));
+            first = false;
+        }
+        return ordered;
+    }
+
+    /// <summary>
+    /// Upserts each record by the entity that <paramref name="find"/> matches: a new row gets its
+    /// CreateDate or AddTime, every write its EditDate or UpdateTime and the given InfoSource, and
+    /// the same-named fields are copied. Returns the number of records written.
+    /// </summary>
+    public static async Task<int> ImportAsync<TEntity, TDto>(this DbContext db, TDto[] dtos, Func<TDto, Expression<Func<TEntity, bool>>> find,
+        Action<TDto, TEntity>? fill = null, int? infoSource = 1) where TEntity : class, new()
+    {
+        foreach (var dto in dtos)
+        {
+            var match = find(dto);
+            var entity = db.Set<TEntity>().Local.FirstOrDefault(match.Compile()) ?? await db.Set<TEntity>().FirstOrDefaultAsync(match);
+            var added = entity == null;
+            entity ??= new TEntity();
+            if (added)
+            {
+                Stamp(entity, "CreateDate", "AddTime");
+            }
+            dto.Adapt(entity);
+            Stamp(entity, "EditDate", "UpdateTime");
+            if (infoSource != null)
+            {
+                typeof(TEntity).GetProperty("InfoSource")?.SetValue(entity, infoSource);
+            }
+            fill?.Invoke(dto, entity);
+            if (added)
+            {
+                db.Add(entity);
+            }
+        }
+        await db.SaveChangesAsync();
+        return dtos.Length;
+    }
+
+    /// <summary>Sets the entity's time fields of those names to now.</summary>
+    public static void Stamp(object entity, params string[] names)
+    {
+        foreach (var property in names.Select(n => entity.GetType().GetProperty(n)).OfType<PropertyInfo>())
+        {
+            property.SetValue(entity, DateTime.Now);
+        }
+    }
+}
