@@ -13,6 +13,9 @@ builder.Services.AddScoped<IBedInfoAppService, BedInfoAppService>();
 builder.Services.AddScoped<IDutyTypeAppService, DutyTypeAppService>();
 builder.Services.AddScoped<IFrequencyInfoAppService, FrequencyInfoAppService>();
 builder.Services.AddScoped<IFrequencyTimeAppService, FrequencyTimeAppService>();
+builder.Services.AddScoped<IOrganizationAppService, OrganizationAppService>();
+builder.Services.AddScoped<IOrganizationBizRelationAppService, OrganizationBizRelationAppService>();
+builder.Services.AddScoped<IUserInfoAppService, UserInfoAppService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())

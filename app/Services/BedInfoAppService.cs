@@ -9,6 +9,11 @@ public class BedInfoAppService(DataCenterDbContext db) : IBedInfoAppService
     public async Task<BedInfoDto[]> ArrayAsync(BedInfoQueryDto queryDto)
     {
         var beds = (await db.BedInfos.Filter(queryDto).OrderByDefault(db).ToArrayAsync()).Adapt<BedInfoDto[]>();
+        var organizations = queryDto.OrgInfoLoad ? await db.OrganizationsAsync(beds.Select(b => b.OrgCode)) : [];
+        foreach (var bed in beds)
+        {
+            bed.Organization = organizations.GetValueOrDefault(bed.OrgCode ?? "");
+        }
         return beds;
     }
 }

@@ -123,17 +123,16 @@ public static class QueryableExtensions
         var names = db.Model.FindEntityType(typeof(T))!.FindPrimaryKey()!.Properties.Select(p => p.Name)
             .Prepend(typeof(T).GetProperty("Sort") != null ? "Sort" : typeof(T).GetProperty("Order") != null ? "Order" : null)
             .OfType<string>();
-        var ordered = (IOrderedQueryable<T>)source;
         var first = true;
         foreach (var name in names)
         {
             var entity = Expression.Parameter(typeof(T), "e");
             var key = Expression.Lambda(Expression.Property(entity, name), entity);
-            ordered = (IOrderedQueryable<T>)ordered.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), first ? "OrderBy" : "ThenBy",
-                [typeof(T), key.ReturnType], ordered.Expression, Expression.Quote(key)));
+            source = source.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), first ? "OrderBy" : "ThenBy",
+                [typeof(T), key.ReturnType], source.Expression, Expression.Quote(key)));
             first = false;
         }
-        return ordered;
+        return (IOrderedQueryable<T>)source;
     }
 
     /// <summary>
@@ -178,4 +177,25 @@ public static class QueryableExtensions
             property.SetValue(entity, DateTime.Now);
         }
     }
+
+    /// <summary>Sets each entity field whose <see cref="DryData{T}"/> the edit DTO gives to its value.</summary>
+    public static void ApplyEdit(this object entity, object editDto)
+    {
+        foreach (var property in editDto.GetType().GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DryData<>)))
+        {
+            if (property.GetValue(editDto) is { } data)
+            {
+                entity.GetType().GetProperty(property.Name)!.SetValue(entity, data.GetType().GetProperty("Value")!.GetValue(data));
+            }
+        }
+        Stamp(entity, "EditDate", "UpdateTime");
+    }
+
+    /// <summary>The row with that key, or a <see cref="ValidationException"/> with the message.</summary>
+    public static async Task<T> GetAsync<T>(this DbContext db, object key, string message) where T : class =>
+        await db.Set<T>().FindAsync(key) ?? throw new ValidationException(message);
+
+    /// <summary>The organizations of those codes, by code.</summary>
+    public static Task<Dictionary<string, OrganizationDto>> OrganizationsAsync(this DataCenterDbContext db, IEnumerable<string?> codes) =>
+        db.Organizations.Where(o => codes.Contains(o.OrgCode)).ToDictionaryAsync(o => o.OrgCode, o => o.Adapt<OrganizationDto>());
 }

@@ -24,6 +24,9 @@ public class ApiFixture : WebApplicationFactory<Program>
         return text.Length == 0 ? null : JsonNode.Parse(text);
     }
 
+    /// <summary>The values of one field of each element of a JSON array.</summary>
+    public static string[] Values(JsonNode? array, string field) => array!.AsArray().Select(n => n![field]!.ToString()).ToArray();
+
     /// <summary>Posts the body to the route, expects 400 and answers its error messages.</summary>
     public async Task<string[]> Refused(string route, object? body = null)
     {

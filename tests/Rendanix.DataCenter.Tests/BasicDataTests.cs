@@ -3,8 +3,6 @@ namespace Rendanix.DataCenter.Tests;
 [Collection("api")]
 public class BasicDataTests(ApiFixture api)
 {
-    static string[] Codes(JsonNode? array, string field) => array!.AsArray().Select(n => (string)n![field]!).ToArray();
-
     [Fact]
     public async Task BedsAreImportedUpsertedSoftDeletedAndFiltered()
     {
@@ -16,9 +14,10 @@ public class BasicDataTests(ApiFixture api)
         }))!);
         await api.Post("BedInfo/Import", new[] { new { bedCode = "BD3", orgCode = "BDN", bedNo = "03", isDel = true } });
 
-        Assert.Equal(["BD2", "BD1"], Codes(await api.Post("BedInfo/Array", new { orgCodes = new[] { "BDN", "BDM" } }), "bedCode"));
-        Assert.Equal(["BD1"], Codes(await api.Post("BedInfo/Array", new { orgCode = "BDN", bedStatus = 1 }), "bedCode"));
-        Assert.Equal(["BD2"], Codes(await api.Post("BedInfo/Array", new { bedNos = new[] { "02", "03" } }), "bedCode"));
+        Assert.Equal(["BD2", "BD1"], ApiFixture.Values(await api.Post("BedInfo/Array", new { orgCodes = new[] { "BDN", "BDM" } }), "bedCode"));
+        Assert.Equal(["BD1"], ApiFixture.Values(await api.Post("BedInfo/Array", new { orgCode = "BDN", bedStatus = 1 }), "bedCode"));
+        Assert.Equal(["BD2"], ApiFixture.Values(await api.Post("BedInfo/Array", new { bedNos = new[] { "02", "03" } }), "bedCode"));
+        Assert.Null((await api.Post("BedInfo/Array", new { bedCode = "BD1" }))![0]!["organization"]);
     }
 
     [Fact]
@@ -34,9 +33,9 @@ public class BasicDataTests(ApiFixture api)
         await api.Post("DutyType/Import", new[] { new { dutyCode = "DT1", dutyName = "主任医师", level = "1" }, new { dutyCode = "DT2", dutyName = "护士", level = "4" } });
 
         var duties = await api.Post("DutyType/Array", new { dutyCodes = new[] { "DT1", "DT2" }, level = 4 });
-        Assert.Equal(["DT2"], Codes(duties, "dutyCode"));
+        Assert.Equal(["DT2"], ApiFixture.Values(duties, "dutyCode"));
         Assert.Equal(4, (int)duties![0]!["level"]!);
-        Assert.Equal(["DT1"], Codes(await api.Post("DutyType/Array", new { dutyName = "主任医师" }), "dutyCode"));
+        Assert.Equal(["DT1"], ApiFixture.Values(await api.Post("DutyType/Array", new { dutyName = "主任医师" }), "dutyCode"));
     }
 
     [Fact]
@@ -44,8 +43,8 @@ public class BasicDataTests(ApiFixture api)
     {
         await api.Post("FrequencyInfo/Import", new[] { new { frequencyNo = "FQ1", frequencyCode = "QD", executedCounter = 1 }, new { frequencyNo = "FQ2", frequencyCode = "BID", executedCounter = 2 } });
 
-        Assert.Equal(["FQ1", "FQ2"], Codes(await api.Post("FrequencyInfo/Array", new { frequencyCodes = new[] { "QD", "BID" } }), "frequencyNo"));
-        Assert.Equal(["FQ2"], Codes(await api.Post("FrequencyInfo/Array", new { frequencyNo = "FQ2" }), "frequencyNo"));
+        Assert.Equal(["FQ1", "FQ2"], ApiFixture.Values(await api.Post("FrequencyInfo/Array", new { frequencyCodes = new[] { "QD", "BID" } }), "frequencyNo"));
+        Assert.Equal(["FQ2"], ApiFixture.Values(await api.Post("FrequencyInfo/Array", new { frequencyNo = "FQ2" }), "frequencyNo"));
     }
 
     [Fact]
