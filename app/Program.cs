@@ -16,6 +16,7 @@ builder.Services.AddScoped<IFrequencyTimeAppService, FrequencyTimeAppService>();
 builder.Services.AddScoped<IOrganizationAppService, OrganizationAppService>();
 builder.Services.AddScoped<IOrganizationBizRelationAppService, OrganizationBizRelationAppService>();
 builder.Services.AddScoped<IUserInfoAppService, UserInfoAppService>();
+builder.Services.AddScoped<IPatientInfoAppService, PatientInfoAppService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())

@@ -47,7 +47,7 @@ public class DataCenterDbContext(DbContextOptions<DataCenterDbContext> options) 
 
     public DbSet<PatientExchangeOrg> PatientExchangeOrgs => Set<PatientExchangeOrg>();
 
-    public DbSet<PatientDelivery> PatientDeliverys => Set<PatientDelivery>();
+    public DbSet<PatientDelivery> PatientDeliveries => Set<PatientDelivery>();
 
     public DbSet<PatientOperation> PatientOperations => Set<PatientOperation>();
 

@@ -196,6 +196,9 @@ public static class QueryableExtensions
         await db.Set<T>().FindAsync(key) ?? throw new ValidationException(message);
 
     /// <summary>The organizations of those codes, by code.</summary>
-    public static Task<Dictionary<string, OrganizationDto>> OrganizationsAsync(this DataCenterDbContext db, IEnumerable<string?> codes) =>
-        db.Organizations.Where(o => codes.Contains(o.OrgCode)).ToDictionaryAsync(o => o.OrgCode, o => o.Adapt<OrganizationDto>());
+    public static Task<Dictionary<string, OrganizationDto>> OrganizationsAsync(this DataCenterDbContext db, IEnumerable<string?> codes)
+    {
+        var list = codes.Distinct().ToArray();
+        return db.Organizations.Where(o => list.Contains(o.OrgCode)).ToDictionaryAsync(o => o.OrgCode, o => o.Adapt<OrganizationDto>());
+    }
 }
