@@ -17,6 +17,8 @@ builder.Services.AddScoped<IOrganizationAppService, OrganizationAppService>();
 builder.Services.AddScoped<IOrganizationBizRelationAppService, OrganizationBizRelationAppService>();
 builder.Services.AddScoped<IUserInfoAppService, UserInfoAppService>();
 builder.Services.AddScoped<IPatientInfoAppService, PatientInfoAppService>();
+builder.Services.AddScoped<IWardAppService, WardAppService>();
+builder.Services.AddScoped<ITagAppService, TagAppService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())
