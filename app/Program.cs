@@ -19,11 +19,22 @@ builder.Services.AddScoped<IUserInfoAppService, UserInfoAppService>();
 builder.Services.AddScoped<IPatientInfoAppService, PatientInfoAppService>();
 builder.Services.AddScoped<IWardAppService, WardAppService>();
 builder.Services.AddScoped<ITagAppService, TagAppService>();
+builder.Services.AddScoped<IPatientAdviceAppService, PatientAdviceAppService>();
+builder.Services.AddScoped<IPatientAdviceExecuteAppService, PatientAdviceExecuteAppService>();
+builder.Services.AddScoped<IPatientAdviceExecuteLogsAppService, PatientAdviceExecuteLogsAppService>();
+builder.Services.AddScoped<IPatientBloodBagInfoAppService, PatientBloodBagInfoAppService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())
 {
-    scope.ServiceProvider.GetRequiredService<DataCenterDbContext>().Database.EnsureCreated();
+    var db = scope.ServiceProvider.GetRequiredService<DataCenterDbContext>();
+    db.Database.EnsureCreated();
+    if (!db.ApproachWays.Any())
+    {
+        var approachWays = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "approach-ways.json"));
+        db.AddRange(JsonSerializer.Deserialize<ApproachWay[]>(approachWays, JsonSerializerOptions.Web)!);
+        db.SaveChanges();
+    }
 }
 
 // Every method of every registered service interface answers at POST /api/{Service}/{Method}.

@@ -41,7 +41,7 @@ public class DataCenterDbContext(DbContextOptions<DataCenterDbContext> options) 
 
     public DbSet<ApproachWay> ApproachWays => Set<ApproachWay>();
 
-    public DbSet<PatientAdviceTagHistory> PatientAdviceTagHistorys => Set<PatientAdviceTagHistory>();
+    public DbSet<PatientAdviceTagHistory> PatientAdviceTagHistories => Set<PatientAdviceTagHistory>();
 
     public DbSet<PatientExchangeBed> PatientExchangeBeds => Set<PatientExchangeBed>();
 
