@@ -23,6 +23,13 @@ builder.Services.AddScoped<IPatientAdviceAppService, PatientAdviceAppService>();
 builder.Services.AddScoped<IPatientAdviceExecuteAppService, PatientAdviceExecuteAppService>();
 builder.Services.AddScoped<IPatientAdviceExecuteLogsAppService, PatientAdviceExecuteLogsAppService>();
 builder.Services.AddScoped<IPatientBloodBagInfoAppService, PatientBloodBagInfoAppService>();
+builder.Services.AddScoped<IPatientExchangeBedAppService, PatientExchangeBedAppService>();
+builder.Services.AddScoped<IPatientExchangeOrgAppService, PatientExchangeOrgAppService>();
+builder.Services.AddScoped<IPatientDeliveryAppService, PatientDeliveryAppService>();
+builder.Services.AddScoped<IPatientOperationAppService, PatientOperationAppService>();
+builder.Services.AddScoped<IPatientPlanOutDateAppService, PatientPlanOutDateAppService>();
+builder.Services.AddScoped<IPatientRiskAppService, PatientRiskAppService>();
+builder.Services.AddScoped<IPatientSummaryAppService, PatientSummaryAppService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())

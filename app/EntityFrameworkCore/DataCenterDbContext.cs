@@ -55,7 +55,7 @@ public class DataCenterDbContext(DbContextOptions<DataCenterDbContext> options) 
 
     public DbSet<PatientRisk> PatientRisks => Set<PatientRisk>();
 
-    public DbSet<PatientSummary> PatientSummarys => Set<PatientSummary>();
+    public DbSet<PatientSummary> PatientSummaries => Set<PatientSummary>();
 
     public DbSet<PatientCase> PatientCases => Set<PatientCase>();
 

@@ -47,10 +47,9 @@ public class PatientAdviceAppService(DataCenterDbContext db) : IPatientAdviceApp
     /// <summary>The name and bed number of those patients, by code.</summary>
     async Task<Dictionary<string, (string, string)>> Patients(IEnumerable<string?> codes)
     {
-        var list = codes.Distinct().ToArray();
-        return await db.PatientInfos.Where(p => list.Contains(p.PatientCode))
-            .Select(p => new { p.PatientCode, p.PatientName, BedNo = db.BedInfos.Where(b => b.BedCode == p.BedCode).Select(b => b.BedNo).FirstOrDefault() })
-            .ToDictionaryAsync(p => p.PatientCode, p => (p.PatientName!, p.BedNo!));
+        var patients = await db.PatientsAsync(codes);
+        var beds = await db.BedNosAsync(patients.Values.Select(p => p.BedCode));
+        return patients.ToDictionary(p => p.Key, p => (p.Value.PatientName, beds.GetValueOrDefault(p.Value.BedCode ?? "")!));
     }
 
     IOrderedQueryable<PatientAdvice> Query(PatientAdviceQueryDto query)
@@ -74,7 +73,7 @@ public class PatientAdviceAppService(DataCenterDbContext db) : IPatientAdviceApp
             var filtered = advices;
             advices = query.OrContextInfos.Select(g => filtered.Where(Matches(g))).Aggregate(Queryable.Union);
         }
-        advices = ByPatient(advices, query.PatientQuery?.ExcludeNoPatient ?? false, query.PatientQuery?.ExcludeNoBed ?? false, query.PatientQuery?.PatientStatus);
+        advices = advices.ByPatient(db, query.PatientQuery?.ExcludeNoPatient ?? false, query.PatientQuery?.PatientStatus, excludeNoBed: query.PatientQuery?.ExcludeNoBed ?? false);
         if (query.AssociatExecuteLog)
         {
             advices = advices.Where(a => db.PatientAdviceExecuteLogs.Any(l => l.OrderCode == a.OrderCode || (a.GroupOrderCode != null && l.OrderCode == a.GroupOrderCode)));
@@ -85,12 +84,6 @@ public class PatientAdviceAppService(DataCenterDbContext db) : IPatientAdviceApp
         }
         return advices.OrderByDefault(db);
     }
-
-    /// <summary>Keeps the orders whose patient is on record, in a bed or of that status, as asked.</summary>
-    IQueryable<PatientAdvice> ByPatient(IQueryable<PatientAdvice> advices, bool excludeNoPatient, bool excludeNoBed, PatientStatus? status) =>
-        excludeNoPatient || excludeNoBed || status != null
-            ? advices.Where(a => db.PatientInfos.Any(p => p.PatientCode == a.PatientCode && !p.IsDel && (!excludeNoBed || p.BedCode != null) && (status == null || p.PatientStatus == status)))
-            : advices;
 
     /// <summary>The conditions of one context group, all of which hold together.</summary>
     Expression<Func<PatientAdvice, bool>> Matches(PatientAdviceContextInfoQueryDto group)
@@ -113,8 +106,8 @@ public class PatientAdviceAppService(DataCenterDbContext db) : IPatientAdviceApp
 
     public async Task<int> TagHistorySaveAsync(PatientAdviceTagHistorySaveDto saveDto)
     {
-        var advices = ByPatient(db.PatientAdvices.Where(a => !a.IsDel), saveDto.ExcludeNoPatient, saveDto.ExcludeNoBed, saveDto.PatientStatus)
-            .Filter(new { saveDto.PatientCode, saveDto.OrderStatus, saveDto.OrderStatuses });
+        var advices = db.PatientAdvices.Filter(new { saveDto.PatientCode, saveDto.OrderStatus, saveDto.OrderStatuses })
+            .ByPatient(db, saveDto.ExcludeNoPatient, saveDto.PatientStatus, excludeNoBed: saveDto.ExcludeNoBed);
         var tags = await db.Tags.Where(t => t.Enable).ToArrayAsync();
         var saved = await db.PatientAdviceTagHistories.Select(t => new { t.OrderCode, t.TagId }).ToListAsync();
         var count = 0;

@@ -201,4 +201,45 @@ public static class QueryableExtensions
         var list = codes.Distinct().ToArray();
         return db.Organizations.Where(o => list.Contains(o.OrgCode)).ToDictionaryAsync(o => o.OrgCode, o => o.Adapt<OrganizationDto>());
     }
+
+    /// <summary>The patients of those codes, by code.</summary>
+    public static Task<Dictionary<string, PatientInfoDto>> PatientsAsync(this DataCenterDbContext db, IEnumerable<string?> codes)
+    {
+        var list = codes.Distinct().ToArray();
+        return db.PatientInfos.Where(p => list.Contains(p.PatientCode)).ToDictionaryAsync(p => p.PatientCode, p => p.Adapt<PatientInfoDto>());
+    }
+
+    /// <summary>The bed numbers of those beds, by bed code.</summary>
+    public static Task<Dictionary<string, string?>> BedNosAsync(this DataCenterDbContext db, IEnumerable<string?> codes)
+    {
+        var list = codes.Distinct().ToArray();
+        return db.BedInfos.Where(b => list.Contains(b.BedCode)).ToDictionaryAsync(b => b.BedCode, b => b.BedNo);
+    }
+
+    /// <summary>
+    /// Keeps the records whose patient is on record and not deleted, in a bed, of that status or of
+    /// one of those statuses, as asked; nothing asked keeps all.
+    /// </summary>
+    public static IQueryable<T> ByPatient<T>(this IQueryable<T> source, DataCenterDbContext db, bool excludeNoPatient,
+        PatientStatus? status, PatientStatus[]? statuses = null, bool excludeNoBed = false) where T : class
+    {
+        if (!excludeNoPatient && !excludeNoBed && status == null && statuses == null)
+        {
+            return source;
+        }
+        var patients = db.PatientInfos.Where(p => !p.IsDel);
+        if (excludeNoBed)
+        {
+            patients = patients.Where(p => p.BedCode != null);
+        }
+        if (status != null)
+        {
+            patients = patients.Where(p => p.PatientStatus == status);
+        }
+        if (statuses != null)
+        {
+            patients = patients.Where(p => statuses.Contains(p.PatientStatus));
+        }
+        return source.Where(e => patients.Any(p => p.PatientCode == EF.Property<string>(e, "PatientCode")));
+    }
 }
