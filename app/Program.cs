@@ -30,6 +30,16 @@ builder.Services.AddScoped<IPatientOperationAppService, PatientOperationAppServi
 builder.Services.AddScoped<IPatientPlanOutDateAppService, PatientPlanOutDateAppService>();
 builder.Services.AddScoped<IPatientRiskAppService, PatientRiskAppService>();
 builder.Services.AddScoped<IPatientSummaryAppService, PatientSummaryAppService>();
+builder.Services.AddScoped<IPatientCaseAppService, PatientCaseAppService>();
+builder.Services.AddScoped<IPatientCaseItemAppService, PatientCaseItemAppService>();
+builder.Services.AddScoped<IPatientCheckoutAppService, PatientCheckoutAppService>();
+builder.Services.AddScoped<IPatientCheckoutItemAppService, PatientCheckoutItemAppService>();
+builder.Services.AddScoped<IPatientExamineAppService, PatientExamineAppService>();
+builder.Services.AddScoped<IPatientExamineReportAppService, PatientExamineReportAppService>();
+builder.Services.AddScoped<IPatientMedicalAppService, PatientMedicalAppService>();
+builder.Services.AddScoped<IPatientVitalSignsAppService, PatientVitalSignsAppService>();
+builder.Services.AddScoped<IPatientSurgeryStageAppService, PatientSurgeryStageAppService>();
+builder.Services.AddScoped<IPatientOperationPlateService, PatientOperationPlateService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())
