@@ -40,6 +40,8 @@ builder.Services.AddScoped<IPatientMedicalAppService, PatientMedicalAppService>(
 builder.Services.AddScoped<IPatientVitalSignsAppService, PatientVitalSignsAppService>();
 builder.Services.AddScoped<IPatientSurgeryStageAppService, PatientSurgeryStageAppService>();
 builder.Services.AddScoped<IPatientOperationPlateService, PatientOperationPlateService>();
+builder.Services.AddScoped<ICostCategoryAppService, CostCategoryAppService>();
+builder.Services.AddScoped<IHospitalCostAppService, HospitalCostAppService>();
 
 var app = builder.Build();
 using (var scope = app.Services.CreateScope())

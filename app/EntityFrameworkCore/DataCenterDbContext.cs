@@ -77,7 +77,7 @@ public class DataCenterDbContext(DbContextOptions<DataCenterDbContext> options) 
 
     public DbSet<PatientOperationPlate> PatientOperationPlates => Set<PatientOperationPlate>();
 
-    public DbSet<CostCategory> CostCategorys => Set<CostCategory>();
+    public DbSet<CostCategory> CostCategories => Set<CostCategory>();
 
     public DbSet<HospitalCost> HospitalCosts => Set<HospitalCost>();
 }
