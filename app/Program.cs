@@ -90,7 +90,8 @@ static class ApiHost
                 else
                 {
                     var body = await new StreamReader(context.Request.Body).ReadToEndAsync();
-                    arguments[i] = body.Length == 0 ? null : JsonSerializer.Deserialize(body, type, json);
+                    arguments[i] = body.Length > 0 ? JsonSerializer.Deserialize(body, type, json)
+                        : parameters[i].HasDefaultValue ? null : throw new JsonException("请求体不能为空");
                     Validate(arguments[i], errors);
                 }
             }
@@ -125,7 +126,7 @@ static class ApiHost
         type = Nullable.GetUnderlyingType(type) ?? type;
         return type.IsEnum ? Enum.Parse(type, text, true)
             : type == typeof(Guid) ? Guid.Parse(text)
-            : type == typeof(DateTime) ? DateTime.Parse(text)
+            : type == typeof(DateTime) ? DateTime.Parse(text, System.Globalization.CultureInfo.InvariantCulture)
             : Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
     }
 
