@@ -10,7 +10,7 @@ public class CostCategoryAppService(DataCenterDbContext db) : ICostCategoryAppSe
 
     public async Task<CostCategoryDto[]> ArrayAsync(CostCategoryQueryDto queryDto)
     {
-        var categories = (await db.CostCategories.Filter(queryDto).OrderBy(c => c.Sort).ThenBy(c => c.HisCategoryId).ToArrayAsync()).Adapt<CostCategoryDto[]>();
+        var categories = (await db.CostCategories.Filter(queryDto).OrderByDefault(db).ToArrayAsync()).Adapt<CostCategoryDto[]>();
         var patients = queryDto.PatientInfoLoad ? await db.PatientsAsync(categories.Select(c => c.PatientCode)) : [];
         foreach (var category in categories)
         {

@@ -12,7 +12,7 @@ public class HospitalCostAppService(DataCenterDbContext db) : IHospitalCostAppSe
     {
         var day = queryDto.TollDate?.Date;
         queryDto.TollDate = null;
-        var costs = (await OnDay(db.HospitalCosts.Filter(queryDto), day).OrderBy(c => c.TollDate).ThenBy(c => c.HisCostId).ToArrayAsync()).Adapt<HospitalCostDto[]>();
+        var costs = (await OnDay(db.HospitalCosts.Filter(queryDto), day).OrderByDefault(db).ToArrayAsync()).Adapt<HospitalCostDto[]>();
         var organizations = queryDto.OrganizationLoad ? await db.OrganizationsAsync(costs.Select(c => c.OrgCode)) : [];
         var patients = queryDto.PatientInfoLoad ? await db.PatientsAsync(costs.Select(c => c.PatientCode)) : [];
         foreach (var cost in costs)

@@ -109,11 +109,11 @@ public class PatientAdviceAppService(DataCenterDbContext db) : IPatientAdviceApp
         var advices = db.PatientAdvices.Filter(new { saveDto.PatientCode, saveDto.OrderStatus, saveDto.OrderStatuses })
             .ByPatient(db, saveDto.ExcludeNoPatient, saveDto.PatientStatus, excludeNoBed: saveDto.ExcludeNoBed);
         var tags = await db.Tags.Where(t => t.Enable).ToArrayAsync();
-        var saved = await db.PatientAdviceTagHistories.Select(t => new { t.OrderCode, t.TagId }).ToListAsync();
+        var saved = (await db.PatientAdviceTagHistories.Select(t => t.OrderCode + "/" + t.TagId).ToListAsync()).ToHashSet();
         var count = 0;
         foreach (var advice in await advices.ToArrayAsync())
         {
-            foreach (var tag in tags.Where(t => advice.Context?.Contains(t.Keyword!) == true && !saved.Contains(new { advice.OrderCode, TagId = t.Id })))
+            foreach (var tag in tags.Where(t => advice.Context?.Contains(t.Keyword!) == true && !saved.Contains($"{advice.OrderCode}/{t.Id}")))
             {
                 db.Add(new PatientAdviceTagHistory { OrderCode = advice.OrderCode, TagId = tag.Id, AddTime = DateTime.Now });
                 count++;

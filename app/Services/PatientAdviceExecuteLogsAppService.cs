@@ -14,7 +14,7 @@ public class PatientAdviceExecuteLogsAppService(DataCenterDbContext db) : IPatie
             var approaches = db.ApproachWays.Where(w => types.Contains(w.Type)).Select(w => w.ApproachCode);
             logs = logs.Where(l => db.PatientAdvices.Any(a => (a.OrderCode == l.OrderCode || a.GroupOrderCode == l.OrderCode) && approaches.Contains(a.Approach!)));
         }
-        var results = (await logs.OrderBy(l => l.ExecuteDateTime).ThenBy(l => l.LogId).ToArrayAsync()).Adapt<PatientAdviceExecuteLogsDto[]>();
+        var results = (await logs.OrderByDefault(db).ToArrayAsync()).Adapt<PatientAdviceExecuteLogsDto[]>();
         var codes = results.SelectMany(l => new[] { l.ExecuteNurseCode, l.ReNurseCode }).Distinct().ToArray();
         var users = await db.UserInfos.Where(u => codes.Contains(u.UserCode)).ToDictionaryAsync(u => u.UserCode, u => u.UserName);
         foreach (var result in results)

@@ -21,7 +21,7 @@ public class PatientCheckoutAppService(DataCenterDbContext db) : IPatientCheckou
         if (queryDto.IsLoadItem)
         {
             var codes = results.Select(c => c.CheckoutCode).ToArray();
-            var items = await db.PatientCheckoutItems.Where(i => codes.Contains(i.CheckoutCode) && !i.IsDel).OrderBy(i => i.ItemCode).ToArrayAsync();
+            var items = await db.PatientCheckoutItems.Where(i => codes.Contains(i.CheckoutCode) && !i.IsDel).OrderByDefault(db).ToArrayAsync();
             foreach (var result in results)
             {
                 result.Items = items.Where(i => i.CheckoutCode == result.CheckoutCode).Adapt<List<PatientCheckoutItemDto>>();

@@ -7,5 +7,5 @@ public class PatientExamineReportAppService(DataCenterDbContext db) : IPatientEx
         db.ImportAsync<PatientExamineReport, PatientExamineReportImprotDto>(importDtos, dto => report => report.HisId == dto.HisId);
 
     public async Task<PatientExamineReportDto[]> ArrayAsync(PatientExamineReportQueryDto queryDto) =>
-        (await db.PatientExamineReports.Filter(queryDto).OrderBy(r => r.ReportDate).ThenBy(r => r.HisId).ToArrayAsync()).Adapt<PatientExamineReportDto[]>();
+        (await db.PatientExamineReports.Filter(queryDto).OrderByDefault(db).ToArrayAsync()).Adapt<PatientExamineReportDto[]>();
 }

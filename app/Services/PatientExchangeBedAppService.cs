@@ -11,7 +11,7 @@ public class PatientExchangeBedAppService(DataCenterDbContext db) : IPatientExch
     public async Task<PatientExchangeBedDto[]> ArrayAsync(PatientExchangeBedQueryDto queryDto)
     {
         var exchanges = (await db.PatientExchangeBeds.Filter(queryDto).ByPatient(db, queryDto.ExcludeNoPatient, queryDto.PatientStatus, queryDto.PatientStatuss)
-            .OrderBy(e => e.ExchangeDate).ThenBy(e => e.ExBedId).ToArrayAsync()).Adapt<PatientExchangeBedDto[]>();
+            .OrderByDefault(db).ToArrayAsync()).Adapt<PatientExchangeBedDto[]>();
         var organizations = queryDto.OrganizationLoad ? await db.OrganizationsAsync(exchanges.Select(e => e.OrgCode)) : [];
         var patients = queryDto.PatientInfoLoad ? await db.PatientsAsync(exchanges.Select(e => e.PatientCode)) : [];
         var beds = queryDto.BedInfoLoad ? await db.BedNosAsync(exchanges.SelectMany(e => new[] { e.OldBedCode, e.NewBedCode })) : [];

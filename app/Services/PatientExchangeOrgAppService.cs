@@ -11,7 +11,7 @@ public class PatientExchangeOrgAppService(DataCenterDbContext db) : IPatientExch
     public async Task<PatientExchangeOrgDto[]> ArrayAsync(PatientExchangeOrgQueryDto queryDto)
     {
         var exchanges = (await db.PatientExchangeOrgs.Filter(queryDto).ByPatient(db, queryDto.ExcludeNoPatient, queryDto.PatientStatus, queryDto.PatientStatuss)
-            .OrderBy(e => e.ExchangeDate).ThenBy(e => e.ExOrgId).ToArrayAsync()).Adapt<PatientExchangeOrgDto[]>();
+            .OrderByDefault(db).ToArrayAsync()).Adapt<PatientExchangeOrgDto[]>();
         var organizations = await db.OrganizationsAsync(exchanges.SelectMany(e => new[] { e.OrgCode, e.OldOrgCode }));
         foreach (var exchange in exchanges)
         {

@@ -7,5 +7,5 @@ public class PatientMedicalAppService(DataCenterDbContext db) : IPatientMedicalA
         db.ImportAsync<PatientMedical, PatientMedicalImportDto>(importDtos, dto => medical => medical.MedicalId == dto.MedicalId);
 
     public async Task<PatientMedicalDto[]> ArrayAsync(PatientMedicalQueryDto queryDto) =>
-        (await db.PatientMedicals.Filter(queryDto).OrderBy(m => m.RecordDate).ThenBy(m => m.MedicalId).ToArrayAsync()).Adapt<PatientMedicalDto[]>();
+        (await db.PatientMedicals.Filter(queryDto).OrderByDefault(db).ToArrayAsync()).Adapt<PatientMedicalDto[]>();
 }

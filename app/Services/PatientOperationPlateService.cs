@@ -19,6 +19,6 @@ public class PatientOperationPlateService(DataCenterDbContext db) : IPatientOper
         {
             plates = plates.Where(p => p.EndDate < queryDto.EndDateDateLess);
         }
-        return (await plates.OrderBy(p => p.OperationDate).ThenBy(p => p.OperationId).ToArrayAsync()).Adapt<PatientOperationPlateDto[]>();
+        return (await plates.OrderByDefault(db).ToArrayAsync()).Adapt<PatientOperationPlateDto[]>();
     }
 }

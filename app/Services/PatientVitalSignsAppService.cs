@@ -9,5 +9,5 @@ public class PatientVitalSignsAppService(DataCenterDbContext db) : IPatientVital
         db.ImportAsync<PatientVitalSigns, PatientVitalSignsImportDto>(importDtos, dto => signs => signs.Id == dto.Id);
 
     public async Task<PatientVitalSignsDto[]> ArrayAsync(PatientVitalSignsQueryDto queryDto) =>
-        (await db.PatientVitalSigns.Filter(queryDto).OrderBy(s => s.RecordDate).ThenBy(s => s.Id).ToArrayAsync()).Adapt<PatientVitalSignsDto[]>();
+        (await db.PatientVitalSigns.Filter(queryDto).OrderByDefault(db).ToArrayAsync()).Adapt<PatientVitalSignsDto[]>();
 }

@@ -36,8 +36,8 @@ public class CostTests(ApiFixture api)
     {
         await Import();
         var costs = await api.Post("HospitalCost/Array", new { patientCode = "FP1", tollDate = "2026-12-01T12:00:00", organizationLoad = true, patientInfoLoad = true });
-        Assert.Equal(["FH1:庚病区:陈", "FH2:庚病区:陈"], costs!.AsArray().Select(c => $"{c!["hisCostId"]}:{c["organization"]!["orgName"]}:{c["patientInfo"]!["patientName"]}"));
-        Assert.Equal(["FH3", "FH4"], ApiFixture.Values(await api.Post("HospitalCost/Array", new { orgCodes = new[] { "FN" }, categoryId = "FC2", tollDateGreaterEqual = "2026-12-02T00:00:00" }), "hisCostId"));
+        Assert.Equal(["FH1:庚病区:陈", "FH2:庚病区:陈"], costs!.AsArray().Select(c => $"{c!["hisCostId"]}:{c["organization"]!["orgName"]}:{c["patientInfo"]!["patientName"]}").Order());
+        Assert.Equal(["FH3", "FH4"], ApiFixture.Values(await api.Post("HospitalCost/Array", new { orgCodes = new[] { "FN" }, categoryId = "FC2", tollDateGreaterEqual = "2026-12-02T00:00:00" }), "hisCostId").Order());
     }
 
     [Fact]

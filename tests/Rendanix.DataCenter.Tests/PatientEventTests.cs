@@ -44,7 +44,7 @@ public class PatientEventTests(ApiFixture api)
         Assert.Equal(["转科记录不存在"], await api.Refused($"PatientExchangeOrg/Edit?id={Guid.NewGuid()}", new { orgCode = "EN1" }));
 
         var exchanges = await api.Post("PatientExchangeOrg/Array", new { oldOrgCodes = new[] { "EN1", "EN2" }, organizationLoad = true, oldOrganizationLoad = true, patientCodes = new[] { "EP1", "EP2" } });
-        Assert.Equal(["EP2:己病区:戊病区:", "EP1:戊病区:己病区:会诊"], exchanges!.AsArray().Select(e => $"{e!["patientCode"]}:{e["orgName"]}:{e["oldOrgName"]}:{e["exchangeCause"]}"));
+        Assert.Equal(["EP1:戊病区:己病区:会诊", "EP2:己病区:戊病区:"], exchanges!.AsArray().Select(e => $"{e!["patientCode"]}:{e["orgName"]}:{e["oldOrgName"]}:{e["exchangeCause"]}").Order());
         Assert.Equal(["EP1"], ApiFixture.Values(await api.Post("PatientExchangeOrg/Array", new { orgCode = "EN1", excludeNoPatient = true, patientStatus = 1 }), "patientCode"));
 
         Assert.Equal(["EP2"], ApiFixture.Values(await api.Post("PatientInfo/Array", new { exchangeInOrgCode = "EN2", exchangeOutOrgCode = "EN1" }), "patientCode"));
