@@ -10,9 +10,7 @@ public class HospitalCostAppService(DataCenterDbContext db) : IHospitalCostAppSe
 
     public async Task<HospitalCostDto[]> ArrayAsync(HospitalCostQueryDto queryDto)
     {
-        var day = queryDto.TollDate?.Date;
-        queryDto.TollDate = null;
-        var costs = (await OnDay(db.HospitalCosts.Filter(queryDto), day).OrderByDefault(db).ToArrayAsync()).Adapt<HospitalCostDto[]>();
+        var costs = (await OnDay(db.HospitalCosts.Filter(queryDto, nameof(queryDto.TollDate)), queryDto.TollDate?.Date).OrderByDefault(db).ToArrayAsync()).Adapt<HospitalCostDto[]>();
         var organizations = queryDto.OrganizationLoad ? await db.OrganizationsAsync(costs.Select(c => c.OrgCode)) : [];
         var patients = queryDto.PatientInfoLoad ? await db.PatientsAsync(costs.Select(c => c.PatientCode)) : [];
         foreach (var cost in costs)

@@ -6,8 +6,7 @@ namespace Rendanix.DataCenter.Application.Services;
 public class PatientInfoAppService(DataCenterDbContext db) : IPatientInfoAppService
 {
     public Task<int> ImportAsync(PatientInfoImportDto[] importDtos) =>
-        db.ImportAsync<PatientInfo, PatientInfoImportDto>(importDtos, dto => patient => patient.PatientCode == dto.PatientCode,
-            (dto, patient) => patient.AccountDate = dto.AccountDate?.ToString("yyyy-MM-dd HH:mm:ss"));
+        db.ImportAsync<PatientInfo, PatientInfoImportDto>(importDtos, dto => patient => patient.PatientCode == dto.PatientCode);
 
     public async Task<PatientInfoDto[]> ArrayAsync(PatientInfoQueryDto queryDto)
     {

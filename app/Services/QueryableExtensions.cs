@@ -11,9 +11,10 @@ public static class QueryableExtensions
 {
     /// <summary>
     /// Applies each filter of the query DTO whose name, less its suffix, names a property of the
-    /// entity. Null, a null array, a plain false and a value type's default apply nothing.
+    /// entity, but for those the caller applies itself. Null, a null array, a plain false and a
+    /// value type's default apply nothing.
     /// </summary>
-    public static IQueryable<T> Filter<T>(this IQueryable<T> source, object? query)
+    public static IQueryable<T> Filter<T>(this IQueryable<T> source, object? query, params string[] applied)
     {
         if (query == null)
         {
@@ -28,7 +29,7 @@ public static class QueryableExtensions
         {
             var value = property.GetValue(query);
             var type = property.PropertyType;
-            if (value == null || (type.IsValueType && Nullable.GetUnderlyingType(type) == null && value.Equals(Activator.CreateInstance(type))))
+            if (value == null || applied.Contains(property.Name) || (type.IsValueType && Nullable.GetUnderlyingType(type) == null && value.Equals(Activator.CreateInstance(type))))
             {
                 continue;
             }
@@ -137,11 +138,11 @@ public static class QueryableExtensions
 
     /// <summary>
     /// Upserts each record by the entity that <paramref name="find"/> matches: a new row gets its
-    /// CreateDate or AddTime, every write its EditDate or UpdateTime and the given InfoSource, and
+    /// CreateDate or AddTime, every write its EditDate or UpdateTime and InfoSource 1 (imported), and
     /// the same-named fields are copied. Returns the number of records written.
     /// </summary>
     public static async Task<int> ImportAsync<TEntity, TDto>(this DbContext db, TDto[] dtos, Func<TDto, Expression<Func<TEntity, bool>>> find,
-        Action<TDto, TEntity>? fill = null, int? infoSource = 1) where TEntity : class, new()
+        Action<TDto, TEntity>? fill = null) where TEntity : class, new()
     {
         foreach (var dto in dtos)
         {
@@ -155,10 +156,7 @@ public static class QueryableExtensions
             }
             dto.Adapt(entity);
             Stamp(entity, "EditDate", "UpdateTime");
-            if (infoSource != null)
-            {
-                typeof(TEntity).GetProperty("InfoSource")?.SetValue(entity, infoSource);
-            }
+            typeof(TEntity).GetProperty("InfoSource")?.SetValue(entity, 1);
             fill?.Invoke(dto, entity);
             if (added)
             {
