@@ -15,7 +15,7 @@ public class PatientExchangeOrgAppService(DataCenterDbContext db) : IPatientExch
         var organizations = await db.OrganizationsAsync(exchanges.SelectMany(e => new[] { e.OrgCode, e.OldOrgCode }));
         foreach (var exchange in exchanges)
         {
-            exchange.OrgName = queryDto.OrganizationLoad ? organizations.GetValueOrDefault(exchange.OrgCode)?.OrgName : null;
+            exchange.OrgName = queryDto.OrganizationLoad ? organizations.GetValueOrDefault(exchange.OrgCode ?? "")?.OrgName : null;
             exchange.OldOrgName = queryDto.OldOrganizationLoad ? organizations.GetValueOrDefault(exchange.OldOrgCode ?? "")?.OrgName : null;
         }
         return exchanges;

@@ -40,11 +40,12 @@ public class PatientEventTests(ApiFixture api)
         var created = await api.Post("PatientExchangeOrg/Create", new { orgCode = "EN1", oldOrgCode = "EN2", patientCode = "EP1", addUserId = "EU", exchangeDate = DateTime.Now.AddDays(-1) });
         Assert.Equal("EU", (string)created!["operateUserCode"]!);
         var id = (string)created["exOrgId"]!;
+        await api.Post("PatientExchangeOrg/Create", new { oldOrgCode = "EN2", patientCode = "EP2", addUserId = "EU" });
         await api.Post($"PatientExchangeOrg/Edit?id={id}", new { orgCode = "EN1", oldOrgCode = "EN2", patientCode = "EP1", exchangeCause = "会诊", exchangeDate = DateTime.Now.AddDays(-1) });
         Assert.Equal(["转科记录不存在"], await api.Refused($"PatientExchangeOrg/Edit?id={Guid.NewGuid()}", new { orgCode = "EN1" }));
 
         var exchanges = await api.Post("PatientExchangeOrg/Array", new { oldOrgCodes = new[] { "EN1", "EN2" }, organizationLoad = true, oldOrganizationLoad = true, patientCodes = new[] { "EP1", "EP2" } });
-        Assert.Equal(["EP1:戊病区:己病区:会诊", "EP2:己病区:戊病区:"], exchanges!.AsArray().Select(e => $"{e!["patientCode"]}:{e["orgName"]}:{e["oldOrgName"]}:{e["exchangeCause"]}").Order());
+        Assert.Equal(["EP1:戊病区:己病区:会诊", "EP2::己病区:", "EP2:己病区:戊病区:"], exchanges!.AsArray().Select(e => $"{e!["patientCode"]}:{e["orgName"]}:{e["oldOrgName"]}:{e["exchangeCause"]}").Order());
         Assert.Equal(["EP1"], ApiFixture.Values(await api.Post("PatientExchangeOrg/Array", new { orgCode = "EN1", excludeNoPatient = true, patientStatus = 1 }), "patientCode"));
 
         Assert.Equal(["EP2"], ApiFixture.Values(await api.Post("PatientInfo/Array", new { exchangeInOrgCode = "EN2", exchangeOutOrgCode = "EN1" }), "patientCode"));
