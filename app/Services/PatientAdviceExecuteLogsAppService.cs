@@ -37,7 +37,7 @@ public class PatientAdviceExecuteLogsAppService(DataCenterDbContext db) : IPatie
                 log.ExecuteCode = key.Value;
                 log.OrgCode = saveDto.OrgCode;
                 log.ExecuteNurseCode = saveDto.ExecuteUserCode;
-                log.ExecuteDate = saveDto.ExecuteDate.ToDateTime(TimeOnly.MinValue);
+                log.ExecuteDate = saveDto.ExecuteDate?.ToDateTime(TimeOnly.MinValue);
                 log.ExecuteDateTime = saveDto.ExecuteDateTime;
                 log.DueTime = (await db.PatientAdviceExecutes.FindAsync(key.Value ?? ""))?.ExecuteDate;
                 QueryableExtensions.Stamp(log, "CreateDate", "EditDate");

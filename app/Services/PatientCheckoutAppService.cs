@@ -12,11 +12,6 @@ public class PatientCheckoutAppService(DataCenterDbContext db) : IPatientCheckou
     public async Task<PatientCheckoutDto[]> ArrayAsync(PatientCheckoutQueryDto queryDto)
     {
         var checkouts = db.PatientCheckouts.Filter(queryDto);
-        if (queryDto.OrgCodes != null)
-        {
-            var orgCodes = queryDto.OrgCodes.Split(',');
-            checkouts = checkouts.Where(c => orgCodes.Contains(c.OrgCode));
-        }
         var results = (await checkouts.OrderByDefault(db).ToArrayAsync()).Adapt<PatientCheckoutDto[]>();
         if (queryDto.IsLoadItem)
         {

@@ -11,13 +11,17 @@ public class PatientSurgeryStageAppService(DataCenterDbContext db) : IPatientSur
     public async Task<PatientSurgeryStageDto[]> ArrayAsync(PatientSurgeryStageQueryDto queryDto)
     {
         var stages = db.PatientSurgeryStages.Filter(queryDto);
-        var patients = db.PatientInfos;
-        var ordered = queryDto.Sort == null ? stages.OrderByDefault(db)
-            : queryDto.Sort.Field == SortField.PatientName
-                ? (queryDto.Sort.Desc ? stages.OrderByDescending(s => patients.Where(p => p.PatientCode == s.PatientCode).Select(p => p.PatientName).FirstOrDefault())
-                    : stages.OrderBy(s => patients.Where(p => p.PatientCode == s.PatientCode).Select(p => p.PatientName).FirstOrDefault()))
-                : queryDto.Sort.Desc ? stages.OrderByDescending(s => patients.Where(p => p.PatientCode == s.PatientCode).SelectMany(p => db.BedInfos.Where(b => b.BedCode == p.BedCode)).Select(b => (int?)b.Sort).FirstOrDefault())
-                : stages.OrderBy(s => patients.Where(p => p.PatientCode == s.PatientCode).SelectMany(p => db.BedInfos.Where(b => b.BedCode == p.BedCode)).Select(b => (int?)b.Sort).FirstOrDefault());
+        var ordered = queryDto.Sort?.Field switch
+        {
+            null => stages.OrderByDefault(db),
+            PatientSurgeryStageQuerySortField.ApplicatDate => Order(stages, s => s.ApplicatDate, queryDto.Sort.Desc),
+            PatientSurgeryStageQuerySortField.StageDate => Order(stages, s => s.StageDate, queryDto.Sort.Desc),
+            PatientSurgeryStageQuerySortField.SurgeryDate => Order(stages, s => s.SurgeryDate, queryDto.Sort.Desc),
+            _ => Order(stages, s => s.SureryCode, queryDto.Sort.Desc),
+        };
         return (await ordered.ThenBy(s => s.SureryCode).ToArrayAsync()).Adapt<PatientSurgeryStageDto[]>();
     }
+
+    static IOrderedQueryable<PatientSurgeryStage> Order<TField>(IQueryable<PatientSurgeryStage> stages, System.Linq.Expressions.Expression<Func<PatientSurgeryStage, TField>> field, bool desc) =>
+        desc ? stages.OrderByDescending(field) : stages.OrderBy(field);
 }

@@ -36,7 +36,7 @@ public class ClinicalRecordTests(ApiFixture api)
             new { checkoutCode = "CK1", orgCode = "CN", patientCode = "CP1", itemCode = "CWBC", checkoutValue = "5.1" },
             new { checkoutCode = "CK1", orgCode = "CN", patientCode = "CP1", itemCode = "CRBC", checkoutValue = "4.2" },
         });
-        var checkouts = await api.Post("PatientCheckout/Array", new { orgCodes = "CN,CX", isLoadItem = true });
+        var checkouts = await api.Post("PatientCheckout/Array", new { orgCodes = new[] { "CN", "CX" }, isLoadItem = true });
         Assert.Equal(["CK1:CRBC,CWBC"], checkouts!.AsArray().Select(c => $"{c!["checkoutCode"]}:{string.Join(",", ApiFixture.Values(c["items"], "itemCode"))}"));
         Assert.Null((await api.Post("PatientCheckout/Array", new { checkoutCode = "CK2", reportDateLess = "2026-12-03T00:00:00" }))![0]!["items"]);
         Assert.Equal(["4.2"], ApiFixture.Values(await api.Post("PatientCheckoutItem/ItemByCode", new[] { "CRBC" }), "checkoutValue"));
@@ -72,16 +72,14 @@ public class ClinicalRecordTests(ApiFixture api)
         });
         Assert.Equal(["36.5"], ApiFixture.Values(await api.Post("PatientVitalSigns/Array", new { patientCode = "CP1", types = new[] { 1 }, recordDateLess = "2026-12-03T00:00:00" }), "temperature"));
 
-        await api.Post("BedInfo/Import", new[] { new { bedCode = "CB1", orgCode = "CN", sort = 2 }, new { bedCode = "CB2", orgCode = "CN", sort = 1 } });
-        await api.Post("PatientInfo/Import", new[] { new { patientCode = "CP1", patientName = "乙", bedCode = "CB1" }, new { patientCode = "CP2", patientName = "甲", bedCode = "CB2" } });
-        await api.Post("PatientSurgeryStage/Import", new[]
+        await api.Post("PatientSurgeryStage/Import", new object[]
         {
-            new { sureryCode = "CS1", orgCode = "CN", patientCode = "CP1", surgeryName = "阑尾切除" },
-            new { sureryCode = "CS2", orgCode = "CN", patientCode = "CP2", surgeryName = "胆囊切除" },
+            new { sureryCode = "CS1", orgCode = "CN", patientCode = "CP1", surgeryName = "阑尾切除", surgeryDate = "2026-12-03T08:00:00" },
+            new { sureryCode = "CS2", orgCode = "CN", patientCode = "CP2", surgeryName = "胆囊切除", surgeryDate = "2026-12-02T08:00:00" },
             new { sureryCode = "CS3", orgCode = "CN", patientCode = "CP2", surgeryName = "清创" },
         });
-        Assert.Equal(["CS2", "CS1"], ApiFixture.Values(await api.Post("PatientSurgeryStage/Array", new { orgCode = "CN", surgeryNameLike = "切除", sort = new { field = 0 } }), "sureryCode"));
-        Assert.Equal(["CS2", "CS1"], ApiFixture.Values(await api.Post("PatientSurgeryStage/Array", new { orgCode = "CN", sureryCodes = new[] { "CS1", "CS2" }, sort = new { field = 1, desc = true } }), "sureryCode"));
+        Assert.Equal(["CS2", "CS1"], ApiFixture.Values(await api.Post("PatientSurgeryStage/Array", new { orgCode = "CN", surgeryNameLike = "切除", sort = new { field = 3 } }), "sureryCode"));
+        Assert.Equal(["CS2", "CS1"], ApiFixture.Values(await api.Post("PatientSurgeryStage/Array", new { orgCode = "CN", sureryCodes = new[] { "CS1", "CS2" }, sort = new { field = 0, desc = true } }), "sureryCode"));
         Assert.Equal(["CS3"], ApiFixture.Values(await api.Post("PatientSurgeryStage/Array", new { patientCode = "CP2", sureryCodeNotEqual = "CS2" }), "sureryCode"));
 
         Assert.Equal(["his手术编码不能为空"], await api.Refused("PatientOperationPlate/Import", new[] { new { operationId = "", orgCode = "CN" } }));

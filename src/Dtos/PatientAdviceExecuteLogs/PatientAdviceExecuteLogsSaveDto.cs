@@ -26,13 +26,13 @@ namespace Rendanix.DataCenter.Application.Contracts.Dtos.PatientAdviceExecuteLog
         /// 执行时间
         /// </summary>
         [Required]
-        public DateTime ExecuteDateTime { get; set; }
+        public DateTime? ExecuteDateTime { get; set; }
 
         /// <summary>
         /// 执行日期
         /// </summary>
         [Required]
-        public DateOnly ExecuteDate { get; set; }
+        public DateOnly? ExecuteDate { get; set; }
 
         /// <summary>
         /// 执行中的医嘱

@@ -15,7 +15,7 @@ namespace Rendanix.DataCenter.Application.Contracts.Dtos.PatientCheckout
         /// <summary>
         /// 机构编码（多个）
         /// </summary>
-        public string? OrgCodes { get; set; }
+        public string[]? OrgCodes { get; set; }
 
         /// <summary>
         /// 患者编码

@@ -35,9 +35,9 @@ namespace Rendanix.DataCenter.Application.Contracts.Dtos.PatientSurgeryStage
         public DateTime? EditDateGreaterEqual { get; set; }
         public DateTime? EditDateLess { get; set; }
         /// <summary>
-        /// Sort is keyed by SortField.
+        /// Sort is keyed by PatientSurgeryStageQuerySortField.
         /// </summary>
-        public SortDto<SortField> Sort { get; set; } 
+        public SortDto<PatientSurgeryStageQuerySortField> Sort { get; set; } 
         #endregion prop
 
     }
