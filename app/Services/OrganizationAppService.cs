@@ -59,7 +59,7 @@ public class OrganizationAppService(DataCenterDbContext db, IOrganizationBizRela
             throw new ValidationException("科室编码已存在");
         }
         var organization = createDto.Adapt<Organization>();
-        organization.InfoSource = 4;
+        organization.InfoSource = (int)DataSource.web端后台创建;
         QueryableExtensions.Stamp(organization, "CreateDate", "EditDate");
         db.Add(organization);
         await db.SaveChangesAsync();

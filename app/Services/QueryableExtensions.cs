@@ -156,7 +156,7 @@ public static class QueryableExtensions
             }
             dto.Adapt(entity);
             Stamp(entity, "EditDate", "UpdateTime");
-            typeof(TEntity).GetProperty("InfoSource")?.SetValue(entity, 1);
+            typeof(TEntity).GetProperty("InfoSource")?.SetValue(entity, (int)DataSource.基础数据接口导入);
             fill?.Invoke(dto, entity);
             if (added)
             {

@@ -90,7 +90,7 @@ public class UserInfoAppService(DataCenterDbContext db, IConfiguration configura
             throw new ValidationException("用户编码已存在");
         }
         var user = createDto.Adapt<UserInfo>();
-        user.InfoSource = 4;
+        user.InfoSource = (int)DataSource.web端后台创建;
         user.LoginName = user.UserCode;
         user.Password = Hasher.HashPassword(user, InitialPassword);
         QueryableExtensions.Stamp(user, "CreateDate", "EditDate");
