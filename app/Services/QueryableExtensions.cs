@@ -46,7 +46,7 @@ public static class QueryableExtensions
     {
         if (Member(entity, name, value) is { } equal)
         {
-            return value is Array ? In(equal, (Array)value) : Expression.Equal(equal, Value(value, equal.Type));
+            return value is Array values ? In(equal, values) : Expression.Equal(equal, Value(value, equal.Type));
         }
         if (value is Array array)
         {
